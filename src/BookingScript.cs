@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no fields or methods; attaching it adds no behaviour.
+/// </summary>
+public class bookingscript : MonoBehaviour
+{
+   
+    
+}

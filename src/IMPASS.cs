@@ -1,0 +1,51 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+
+public class IMPASS : MonoBehaviour
+{
+    private InputField inputTextField;
+    public GameObject recycleBin;
+    public GameObject oldButton;
+    public GameObject newButton;
+    public GameObject passwordPannel;
+
+    void Start()
+    {
+        inputTextField = GetComponent<InputField>();
+
+        // Every edit is forced to upper case, so the field always shows the same text the check
+        // compares.
+        inputTextField.onValueChanged.AddListener(delegate { OnEmailChanged(inputTextField.text); });
+    }
+
+    private void OnEmailChanged(string email)
+    {
+
+        
+        inputTextField.text = email.ToUpper();
+    }
+
+    public void OpenBin()
+    {
+        recycleBin.SetActive(true);
+        oldButton.SetActive(false);
+        newButton.SetActive(true);
+        passwordPannel.SetActive(false);
+    }
+
+    public void CheckPass()
+    {
+        string imposterPassword = "4682974K"; 
+        // A wrong entry clears the whole field rather than leaving it for correction.
+        if (inputTextField.text.ToUpper() == imposterPassword)
+        {
+            OpenBin();
+        }
+        else
+        {
+            inputTextField.text = "";
+        }
+    }
+}
