@@ -38,4 +38,8 @@ public class PERFUMEPASS : MonoBehaviour
         // delaytime is in seconds of scaled time and is set in the Inspector.
         Invoke("achievement", delaytime);
     }
+    public void achievement()
+    {
+        Debug.Log("perfume unlocked, achievement achieved!");
+    }
 }

@@ -39,5 +39,37 @@ public class JobTests : SceneTest
         Assert.Equal("GINNY", field.text);
         bin.CheckPass();
         Assert.True(bin.recycleBin.activeSelf && bin.newButton.activeSelf && !bin.oldButton.activeSelf && !bin.passwordPannel.activeSelf);
+
+        var perfume = Obj(true).AddComponent<PERFUMEPASS>();
+        var perfumeField = perfume.gameObject.AddComponent<InputField>();
+        (perfume.gore, perfume.passpage, perfume.delaytime) = (Obj(), Obj(true), 4f);
+        Frame();
+        perfumeField.text = "wickedness";
+        Assert.Equal("", Logged(() => { perfume.CheckPass(); Run(3.9f); }));
+        Assert.True(perfume.gore.activeSelf && !perfume.passpage.activeSelf);
+        Assert.Equal("perfume unlocked, achievement achieved!\n", Logged(() => Run(0.2f)));
+    }
+
+    [Fact]
+    public void DialogueTypesEachSentenceAndClosesAtTheEnd()
+    {
+        var manager = Add<DialogueManager>();
+        (manager.dialogueText, manager.button, manager.diatext) = (Add<TMPro.TextMeshProUGUI>(), Add<Animator>(), Add<Animator>());
+        var trigger = Add<DialogueTrigger>();
+        (trigger.dialogueManager, trigger.dialogue) = (manager, new Dialogue { sentences = new[] { "Hi", "Bye" } });
+        var button = trigger.gameObject.AddComponent<Button>();
+        button.onClick.AddListener(trigger.TriggerDialogue);
+        Frame();
+        button.onClick.Invoke();
+        Assert.True(manager.button.GetBool("isOpen") && manager.diatext.GetBool("isOpen"));
+        Assert.Equal("H", manager.dialogueText.text);
+        Frame();
+        Assert.Equal("Hi", manager.dialogueText.text);
+        manager.DisplayNextSentance();
+        Frame();
+        Frame();
+        Assert.Equal("Bye", manager.dialogueText.text);
+        manager.DisplayNextSentance();
+        Assert.False(manager.button.GetBool("isOpen") || manager.diatext.GetBool("isOpen"));
     }
 }
