@@ -131,8 +131,8 @@ public class JobTests : SceneTest
         Shows(pin, "!locksprite", "unlocksprite", "!settingsscreen", "targetObject");
         ShowsAt(2f, () => !pin.targetObject.activeSelf);
         loginField.text = "4821";
-        ((USERPASS)login).CheckPass();
-        Assert.True(((USERPASS)login).passwordPannel == null && ((USERPASS)login).controller.activeSelf);
+        login.CheckPass();
+        Assert.True(login.passwordPannel == null && login.controller.activeSelf);
     }
 
     [Fact]
@@ -188,20 +188,19 @@ public class JobTests : SceneTest
         var (para, paraField) = Locked<parapass>();
         var (site, siteField) = Locked<entersnuffsite>("passwordpage");
         var (bid, bidField) = Locked<BID>();
-        var perfume = Wired<PERFUMEPASS>("passpage");
-        var perfumeField = perfume.gameObject.AddComponent<InputField>();
+        var (perfume, perfumeField) = Locked<PERFUMEPASS>("passpage");
         perfume.delaytime = 4f;
         Frame();
         (binField.text, imposterField.text, mollyField.text, mailField.text, paraField.text, siteField.text) = ("ginny", "4682974k", "hedgeland", "1998", "imbalance", "sugarwater");
         Assert.Equal("GINNY", binField.text);
-        foreach (var script in new[] { bin, imposter, molly, mail, para, site }) script.GetType().GetMethod("CheckPass").Invoke(script, null);
-        foreach (var folder in new[] { bin, imposter, molly }) Shows(folder, "recycleBin", "newButton", "!oldButton", "!passwordPannel");
+        foreach (var script in new MonoBehaviour[] { bin, imposter, molly, mail, para, site }) script.GetType().GetMethod("CheckPass").Invoke(script, null);
+        foreach (var folder in new MonoBehaviour[] { bin, imposter, molly }) Shows(folder, "recycleBin", "newButton", "!oldButton", "!passwordPannel");
         Shows(mail, "email", "newButton", "!oldbutton", "!passwordPannel");
         Shows(para, "paraHome");
-        Assert.True(((parapass)para).paralocked == null);
+        Assert.True(para.paralocked == null);
         Shows(site, "snuffpage", "!passwordpage");
         bidField.text = "5";
-        ((BID)bid).CheckPass();
+        bid.CheckPass();
         Shows(bid, "bidtext");
 
         perfumeField.text = "wickedness";
@@ -232,22 +231,13 @@ public class JobTests : SceneTest
     {
         var calculator = Add<SimpleCalculator>();
         var field = calculator.inputField = Add<InputField>();
-        foreach (var key in new[] { "1", "2", "+", "5", "=" }) Press(calculator, key);
+        Press(calculator, "1", "2", "+", "5", "=");
         Assert.Equal("17", field.text);
         calculator.OnClearButtonClick();
         Assert.Equal("", field.text);
         calculator.ToggleMode();
-        foreach (var key in new[] { "1", "2", "3", "4", "=" }) Press(calculator, key);
+        Press(calculator, "1", "2", "3", "4", "=");
         Assert.Equal("Access Granted", field.text);
-    }
-
-    // The calculator's buttons, as the scene wires them.
-    internal static void Press(SimpleCalculator calculator, string key)
-    {
-        if (key == "+") calculator.OnAdditionButtonClick();
-        else if (key == "-") calculator.OnSubtractionButtonClick();
-        else if (key == "=") calculator.OnEqualButtonClick();
-        else calculator.OnNumberButtonClick(key);
     }
 
     [Fact]

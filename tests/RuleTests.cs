@@ -10,7 +10,7 @@ public class RuleTests : SceneTest
     [Fact]
     public void AWrongPasswordClearsTheFieldAndOpensNothing()
     {
-        var locks = new[] { Locked<CheckPassword>(), Locked<IMPASS>(), Locked<mollypass>(), Locked<emailPass>(), Locked<parapass>(), Locked<entersnuffsite>(), Locked<PERFUMEPASS>(), Locked<USERPASS>() };
+        var locks = new (MonoBehaviour script, InputField field)[] { Locked<CheckPassword>(), Locked<IMPASS>(), Locked<mollypass>(), Locked<emailPass>(), Locked<parapass>(), Locked<entersnuffsite>(), Locked<PERFUMEPASS>(), Locked<USERPASS>() };
         pinnumber.storedPin = "4821";
         Frame();
         foreach (var (script, field) in locks)
@@ -53,16 +53,16 @@ public class RuleTests : SceneTest
     {
         var calculator = Add<SimpleCalculator>();
         var field = calculator.inputField = Add<InputField>();
-        foreach (var key in new[] { "9", "-", "1", "2", "=" }) JobTests.Press(calculator, key);
+        Press(calculator, "9", "-", "1", "2", "=");
         Assert.Equal("-3", field.text);
         calculator.ToggleMode();
-        foreach (var key in new[] { "1", "2", "3" }) JobTests.Press(calculator, key);
+        Press(calculator, "1", "2", "3");
         Assert.Equal("***", field.text);
-        foreach (var key in new[] { "4", "5" }) JobTests.Press(calculator, key);
+        Press(calculator, "4", "5");
         Assert.Equal("****", field.text);
-        JobTests.Press(calculator, "=");
+        Press(calculator, "=");
         Assert.Equal("Access Granted", field.text);
-        foreach (var key in new[] { "4", "3", "2", "1", "=" }) JobTests.Press(calculator, key);
+        Press(calculator, "4", "3", "2", "1", "=");
         Assert.Equal("", field.text);
     }
 

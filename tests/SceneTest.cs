@@ -62,12 +62,22 @@ public abstract class SceneTest
     protected static string[] Numbered(string field, int count) => Enumerable.Range(1, count).Select(i => "!" + field + i).ToArray();
 
     // A password script on the object with its InputField, its GameObject fields shown if named.
-    protected static (MonoBehaviour script, InputField field) Locked<T>(params string[] shown) where T : MonoBehaviour
+    protected static (T script, InputField field) Locked<T>(params string[] shown) where T : MonoBehaviour
     {
         var script = Wired<T>(shown);
         var field = script.gameObject.AddComponent<InputField>();
         if (script is entersnuffsite site) site.inputTextField = field;
         return (script, field);
+    }
+
+    // The calculator's buttons, as the scene wires them, pressed in turn.
+    protected static void Press(SimpleCalculator calculator, params string[] keys)
+    {
+        foreach (var key in keys)
+            if (key == "+") calculator.OnAdditionButtonClick();
+            else if (key == "-") calculator.OnSubtractionButtonClick();
+            else if (key == "=") calculator.OnEqualButtonClick();
+            else calculator.OnNumberButtonClick(key);
     }
 
     protected static SettingsController Settings()
