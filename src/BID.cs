@@ -28,7 +28,7 @@ public class BID : MonoBehaviour
         {
             char ch = input[i];
             
-            if (ch > 48 && ch < 57)
+            if (ch >= 48 && ch <= 57)
             {
                 opentext();
             }

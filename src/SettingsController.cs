@@ -50,8 +50,8 @@ public class SettingsController : MonoBehaviour
     {
         masterVolumeSlider.value = PlayerPrefs.GetFloat("MasterVolume", 1f);
         // The 0–1 slider maps to decibels: 1 gives 0 dB, 0.5 about -6 dB, and 0.1 gives -20 dB. At
-        // 0, Log10 is negative infinity. "MasterVolume" must be an exposed mixer parameter.
-        MasterMixerGroup.audioMixer.SetFloat("MasterVolume", Mathf.Log10(masterVolumeSlider.value) * 20);
+        // 0, it gives the mixer's floor of -80 dB. "MasterVolume" must be an exposed mixer parameter.
+        MasterMixerGroup.audioMixer.SetFloat("MasterVolume", Mathf.Log10(Mathf.Max(masterVolumeSlider.value, 0.0001f)) * 20);
 
         MuteClickingToggle.isOn = PlayerPrefs.GetInt("MuteClicking", 0) == 1;
         // A stored 1 means clicks are muted, so the audio object is inactive.
@@ -74,7 +74,7 @@ public class SettingsController : MonoBehaviour
 
     public void SetMasterVolume(float sliderValue)
     {
-        MasterMixerGroup.audioMixer.SetFloat("MasterVolume", Mathf.Log10(sliderValue) * 20);
+        MasterMixerGroup.audioMixer.SetFloat("MasterVolume", Mathf.Log10(Mathf.Max(sliderValue, 0.0001f)) * 20);
         PlayerPrefs.SetFloat("MasterVolume", sliderValue);
     }
 

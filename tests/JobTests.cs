@@ -115,6 +115,9 @@ public class JobTests : SceneTest
         Assert.Equal((0f, 1f, 0, 0), (level, PlayerPrefs.GetFloat("MasterVolume"), PlayerPrefs.GetInt("MuteClicking"), PlayerPrefs.GetInt("CensorContent")));
         Assert.True(clicks.activeSelf && settings.uncensoredSlideshow.activeSelf && !settings.censoredSlideshow.activeSelf && !Screen.fullScreen);
         Assert.Same(image.uncensoredImage, image.image.sprite);
+        settings.SetMasterVolume(0f);
+        Assert.True(mixer.GetFloat("MasterVolume", out level));
+        Assert.Equal(-80f, level, 3);
     }
 
     [Fact]
@@ -199,9 +202,13 @@ public class JobTests : SceneTest
         Shows(para, "paraHome");
         Assert.True(para.paralocked == null);
         Shows(site, "snuffpage", "!passwordpage");
-        bidField.text = "5";
-        bid.CheckPass();
-        Shows(bid, "bidtext");
+        foreach (var digit in new[] { "0", "5", "9" })
+        {
+            bid.bidtext.SetActive(false);
+            bidField.text = digit;
+            bid.CheckPass();
+            Shows(bid, "bidtext");
+        }
 
         perfumeField.text = "wickedness";
         Assert.Equal("", Logged(() => { perfume.CheckPass(); Run(3.9f); }));

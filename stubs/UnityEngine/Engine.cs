@@ -118,6 +118,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Log10(float f) => (float)Math.Log10(f);
+        public static float Max(float a, float b) => Math.Max(a, b);
     }
 
     public static class Random
