@@ -48,8 +48,10 @@ public class PauseMenu : MonoBehaviour
 
     public void goToMain()
     {
-        // Time.timeScale also persists across scene loads, so it is reset before leaving.
+        // Time.timeScale and isPause also persist across scene loads, so they are reset before
+        // leaving.
         Time.timeScale = 1.0f;
+        isPause = false;
         SceneManager.LoadScene("SampleScene");
     }
 

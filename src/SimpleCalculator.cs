@@ -77,10 +77,10 @@ public class SimpleCalculator : MonoBehaviour
             if (currentInput != "")
             {
                 float secondNumber = float.Parse(currentInput);
-                float result = 0;
+                float result = secondNumber;
 
                 // Example: 12, +, 5, = shows 17. With no operator chosen, neither case matches and
-                // 0 is shown.
+                // the typed number is shown.
                 switch (currentOperation)
                 {
                     case '+':

@@ -20,6 +20,9 @@ public class TypewriterEffect : MonoBehaviour
 
     void StartTyping()
     {
+        // Another click stops the typing under way and types the text again from the start.
+        StopAllCoroutines();
+        targetText.text = "";
         StartCoroutine(TypeText()); // Start the typing effect coroutine
     }
 
@@ -28,7 +31,7 @@ public class TypewriterEffect : MonoBehaviour
         
         foreach (char letter in fullText) // Iterate over each character in the full text
         {
-            // Appends onto whatever is already shown, and only Start clears the text.
+            // Appends onto whatever is already shown; Start and StartTyping clear the text.
             targetText.text += letter; // Add the current letter to the UI Text
             // typingSpeed is seconds per letter in scaled time. At 0.05, that is 20 letters per
             // second, so 200 letters take 10 s.

@@ -6,6 +6,7 @@ using System.IO;
 public class takeScreenshot : MonoBehaviour
 {
     [SerializeField] private Image whereToShowScreenShot;
+    private Sprite shownScreenshot;
 
     public void TakeShot()
     {
@@ -31,6 +32,14 @@ public class takeScreenshot : MonoBehaviour
         Destroy(screenShot);
 
         Sprite screenshotSprite = Sprite.Create(convertedScreenshot, new Rect(0, 0, convertedScreenshot.width, convertedScreenshot.height), new Vector2(0.5f, 0.5f));
+
+        // The previous shot's texture and sprite are no longer shown, so they are released.
+        if (shownScreenshot != null)
+        {
+            Destroy(shownScreenshot.texture);
+            Destroy(shownScreenshot);
+        }
+        shownScreenshot = screenshotSprite;
 
         whereToShowScreenShot.enabled = true;
         whereToShowScreenShot.sprite = screenshotSprite;
