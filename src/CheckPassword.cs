@@ -15,12 +15,12 @@ public class CheckPassword : MonoBehaviour
         // The InputField must be on this same GameObject, and CheckPass before Start finds it
         // null.
         inputTextField = GetComponent<InputField>();
-        inputTextField.onValueChanged.AddListener(OnEmailChanged);
+        inputTextField.onValueChanged.AddListener(OnPasswordChanged);
     }
 
-    void OnEmailChanged(string email)
+    void OnPasswordChanged(string password)
     {
-        inputTextField.text = email.ToUpper();
+        inputTextField.text = password.ToUpper();
     }
 
     public void OpenBin()

@@ -17,14 +17,14 @@ public class IMPASS : MonoBehaviour
 
         // Every edit is forced to upper case, so the field always shows the same text the check
         // compares.
-        inputTextField.onValueChanged.AddListener(delegate { OnEmailChanged(inputTextField.text); });
+        inputTextField.onValueChanged.AddListener(delegate { OnPasswordChanged(inputTextField.text); });
     }
 
-    private void OnEmailChanged(string email)
+    private void OnPasswordChanged(string password)
     {
 
         
-        inputTextField.text = email.ToUpper();
+        inputTextField.text = password.ToUpper();
     }
 
     public void OpenBin()

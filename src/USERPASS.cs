@@ -11,12 +11,12 @@ public class USERPASS : MonoBehaviour
     void Start()
     {
         inputTextField = GetComponent<InputField>();
-        inputTextField.onValueChanged.AddListener(OnEmailChanged);
+        inputTextField.onValueChanged.AddListener(OnPasswordChanged);
     }
 
-    void OnEmailChanged(string email)
+    void OnPasswordChanged(string password)
     {
-        inputTextField.text = email.ToUpper();
+        inputTextField.text = password.ToUpper();
     }
     public void OpenBin()
     {

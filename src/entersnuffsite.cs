@@ -11,13 +11,13 @@ public class entersnuffsite : MonoBehaviour
     void Start()
     {
         // Subscribe to the InputField's value changed event
-        inputTextField.onValueChanged.AddListener(OnEmailChanged);
+        inputTextField.onValueChanged.AddListener(OnPasswordChanged);
     }
 
-    void OnEmailChanged(string email)
+    void OnPasswordChanged(string password)
     {
         // Set the InputField's content to uppercase
-        inputTextField.text = email.ToUpper();
+        inputTextField.text = password.ToUpper();
     }
     public void CheckPass()
     {

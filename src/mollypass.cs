@@ -14,12 +14,12 @@ public class mollypass : MonoBehaviour
     {
         // The InputField is taken from this GameObject, so the script must sit on it.
         inputTextField = GetComponent<InputField>();
-        inputTextField.onValueChanged.AddListener(OnEmailChanged);
+        inputTextField.onValueChanged.AddListener(OnPasswordChanged);
     }
 
-    void OnEmailChanged(string email)
+    void OnPasswordChanged(string password)
     {
-        inputTextField.text = email.ToUpper();
+        inputTextField.text = password.ToUpper();
     }
 
     public void OpenBin()
