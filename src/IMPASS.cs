@@ -37,9 +37,8 @@ public class IMPASS : MonoBehaviour
 
     public void CheckPass()
     {
-        string imposterPassword = "4682974K"; 
         // A wrong entry clears the whole field rather than leaving it for correction.
-        if (inputTextField.text.ToUpper() == imposterPassword)
+        if (inputTextField.text.ToUpper() == "4682974K")
         {
             OpenBin();
         }
